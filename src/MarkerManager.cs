@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MarkerManager : MonoBehaviour
+{
+    public bool VuforiaIsTracking;
+}
