@@ -12,7 +12,7 @@ public class MarkerUI : MonoBehaviour
 
     private void Update()
     {
-        bool otherFound = true;
+        bool noneFound = true;
 
         // The prompt stays visible only while no marker in the list is tracked, so an empty list
         // keeps it shown.
@@ -20,12 +20,12 @@ public class MarkerUI : MonoBehaviour
         {
             if (manager.VuforiaIsTracking)
             {
-                otherFound = false;
+                noneFound = false;
                 break;
             }
         }
 
-        canvas.enabled = otherFound;
+        canvas.enabled = noneFound;
     }
 
     public void GoToDownloadLink()

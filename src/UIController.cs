@@ -23,7 +23,7 @@ public class UIController : MonoBehaviour
 
     private void Update()
     {
-        bool thisFound = false;
+        bool anyFound = false;
 
         // Controls show while any marker is tracked, the reverse of the download prompt's rule; an
         // empty marker list hides them.
@@ -31,12 +31,12 @@ public class UIController : MonoBehaviour
         {
             if (manager.VuforiaIsTracking)
             {
-                thisFound = true;
+                anyFound = true;
                 break;
             }
         }
 
-        canvas.enabled = thisFound;
+        canvas.enabled = anyFound;
 
         mountainButton.image.color = GameSceneManager.mountainVisible ? Color.white : Color.grey;
         infoButton.image.color = GameSceneManager.infoVisible ? Color.white : Color.grey;
